@@ -81,7 +81,7 @@ namespace Ralvanor
             Conversation conversation = GameObject.Find("IntercomBasicQuestions").GetComponent<Conversation>();
             
             // Display Title?
-            if (type == Constants.SwitchType.OnOnce || type == Constants.SwitchType.OnForever) {
+            if (type == Constants.SwitchType.On || type == Constants.SwitchType.OnForever) {
                 onForever = true;
 
                 if (!conversation.GetOptionWithID(lineID).isOn)

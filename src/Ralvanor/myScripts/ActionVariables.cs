@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using AC;
 using Ralvanor;
-using Ralvanor.Constants;
+using static Ralvanor.Constants;
 
 namespace AC {
 
@@ -165,6 +165,8 @@ namespace AC {
 					break;
 			}
 		}
+
+		public enum VARIABLES_OPTIONS {addValuesToGlobalVariable, removeValuesFromGlobalVariable, switchLocalVariable, changeSoundVariable, changeDressVariable, saveVariables, loadVariables, resetVariables};
 	}
 	
 }

@@ -4,7 +4,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Timeline;
 using UnityEngine.Playables;
-using UnityEngine.Video;
 
 namespace AC
 {

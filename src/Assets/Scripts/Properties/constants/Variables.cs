@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AC;
-using AC.Dialoguer;
 using UnityEngine;
 using static Ralvanor.Constants;
 namespace Ralvanor{

@@ -200,6 +200,20 @@ namespace Ralvanor
             EuropeanPixel,
             JapanesePixel
         }
+
+        public enum GlobalVar
+        {
+            AutosaveActivated = AUTOSAVE_ID,
+            Language = LANGUAGE_ID,
+            IsMenuDesktop = 12,
+            FirstLoading = 13,
+            IsDemo = DEMO_MODE
+        }
+
+        public enum Files
+        {
+            Autosave = 0
+        }
     }
 
 }
