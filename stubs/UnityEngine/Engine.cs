@@ -111,7 +111,7 @@ namespace UnityEngine
     {
         public static Object Load(string path)
         {
-            string folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
+            string folder = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", Path.GetDirectoryName(path));
             string file = Directory.Exists(folder) ? Directory.GetFiles(folder, Path.GetFileName(path) + ".*").FirstOrDefault() : null;
             Object loaded = null;
             switch (Path.GetExtension(file ?? ""))
