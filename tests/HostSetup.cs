@@ -73,5 +73,12 @@ public abstract class HostSetup
         AdvGame.RunActionListAsset(list);
     }
 
+    protected static void NotesPage()
+    {
+        foreach (string name in new[] { "NotesTitle", "NotesText", "TodoTitle", "TodoText", "MemoTitle", "MemoText" })
+            Obj<Text>(name).enabled = false;
+        Obj<Hotspot>(Constants.NOTES_BACKGROUND_NAME).TurnOff();
+    }
+
     protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 }

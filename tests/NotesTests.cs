@@ -8,9 +8,7 @@ public class NotesTests : HostSetup
 {
     public NotesTests()
     {
-        foreach (string name in new[] { "NotesTitle", "NotesText", "TodoTitle", "TodoText", "MemoTitle", "MemoText" })
-            Obj<Text>(name).enabled = false;
-        Obj<Hotspot>(Constants.NOTES_BACKGROUND_NAME).TurnOff();
+        NotesPage();
     }
 
     [Fact]

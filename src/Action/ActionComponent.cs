@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -48,6 +51,21 @@ namespace AC {
         public override void Skip () {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (COMPONENT_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action == REPEATED_CHANGE_ENABLE || action == REPEATED_CHANGE_DISABLE) {
+                objectToChange = (GameObject) EditorGUILayout.ObjectField("Object to change:", objectToChange, typeof(GameObject), true);
+            }
+            else if (action == GET_ANNA_POSITION || action == GET_POSITION) {
+                if (action == GET_POSITION) {
+                    objectToCheck = (GameObject) EditorGUILayout.ObjectField("Object to check:", objectToCheck, typeof(GameObject), true);
+                }
+                markerToMove = (GameObject) EditorGUILayout.ObjectField("Marker to move:", markerToMove, typeof(GameObject), true);
+            }
+        }
+#endif
         private void instantiateMethodName(COMPONENT_OPTIONS options) {
             switch (options) {
                 case COMPONENT_OPTIONS.repeatedChangeEnable:

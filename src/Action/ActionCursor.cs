@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -60,6 +63,12 @@ namespace AC {
         public override void Skip () {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (CURSOR_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+        }
+#endif
         private void instantiateMethodName(CURSOR_OPTIONS options) {
             switch (options) {
                 case CURSOR_OPTIONS.show:

@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 using System.Collections.Generic;
 
@@ -7,6 +10,7 @@ namespace AC {
     public class ActionCustomVarCheck : ActionCheck {
         public CUSTOM_VAR_OPTIONS options;
         public Ralvanor.Constants.LVAR_OPTIONS variableOptions;
+        public Ralvanor.Constants.SCENE_NAME_OPTIONS sceneOptions = Ralvanor.Constants.getSceneDefault();
 
         public string sceneName;
         public string variableName;
@@ -51,6 +55,52 @@ namespace AC {
                 result = Ralvanor.Variables.getCursorPoint();
             }
             return ProcessResult(result, actions);
+        }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (CUSTOM_VAR_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action == CHECK_BOOLEAN_VARIABLE || action == CHECK_STRING_VARIABLE || action == CHECK_INTEGER_VARIABLE) {
+                variableOptions = (Ralvanor.Constants.LVAR_OPTIONS) EditorGUILayout.EnumPopup("Variable:", variableOptions);
+                variableName = Ralvanor.Variables.instantiateVariableName(variableOptions);
+                sceneOptions = (Ralvanor.Constants.SCENE_NAME_OPTIONS) EditorGUILayout.EnumPopup("Scene:", sceneOptions);
+                sceneName = Ralvanor.Variables.instantiateSceneName(sceneOptions);
+            }
+            if (action == CHECK_BOOLEAN_VARIABLE) {
+                boolValue = (BoolValue) EditorGUILayout.EnumPopup("Value:", boolValue);
+            }
+            else if (action == CHECK_STRING_VARIABLE) {
+                stringValue = EditorGUILayout.TextField("Value:", stringValue);
+            }
+            else if (action == CHECK_INTEGER_VARIABLE) {
+                integerValue = EditorGUILayout.IntField("Value:", integerValue);
+            }
+        }
+#endif
+        private void instantiateMethodName(CUSTOM_VAR_OPTIONS options) {
+            switch (options) {
+                case CUSTOM_VAR_OPTIONS.checkBooleanVariable:
+                    action = CHECK_BOOLEAN_VARIABLE;
+                    break;
+                case CUSTOM_VAR_OPTIONS.checkStringVariable:
+                    action = CHECK_STRING_VARIABLE;
+                    break;
+                case CUSTOM_VAR_OPTIONS.checkIntegerVariable:
+                    action = CHECK_INTEGER_VARIABLE;
+                    break;
+                case CUSTOM_VAR_OPTIONS.checkMapAvailable:
+                    action = CHECK_MAP_AVAILABLE;
+                    break;
+                case CUSTOM_VAR_OPTIONS.checkCursorEnabled:
+                    action = CHECK_CURSOR_ENABLED;
+                    break;
+                case CUSTOM_VAR_OPTIONS.checkCursorIsAPoint:
+                    action = CHECK_CURSOR_POINT;
+                    break;
+                default:
+                    UnityEngine.Debug.LogError("Unrecognized Option");
+                    break;
+            }
         }
 		
 			public enum CUSTOM_VAR_OPTIONS {checkBooleanVariable, checkStringVariable, checkIntegerVariable, checkMapAvailable, checkCursorEnabled, checkCursorIsAPoint};

@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -48,6 +51,27 @@ namespace AC {
         public override void Skip() {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (DIALOGS_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action == TOGGLE_INTERCOM_OPTION) {
+                switchType = (Ralvanor.Constants.SwitchType) EditorGUILayout.EnumPopup("Switch:", switchType);
+                optionNumber = EditorGUILayout.IntField("Option number:", optionNumber);
+            }
+            else if (action == SWITCH_FONT) {
+                menuName = EditorGUILayout.TextField("Menu name:", menuName);
+                elementName = EditorGUILayout.TextField("Element name:", elementName);
+                fontOptions = (Ralvanor.Constants.Font) EditorGUILayout.EnumPopup("Font:", fontOptions);
+                fontName = Ralvanor.Variables.instantiateFontOptions(fontOptions);
+            }
+            else if (action == MARK_OPTION_AS_UNSPOKEN) {
+                conversationOptions = (Ralvanor.Constants.CONVERSATION_OPTIONS) EditorGUILayout.EnumPopup("Conversation:", conversationOptions);
+                conversationName = Ralvanor.Variables.instantiateConversationOptions(conversationOptions);
+                optionNumber = EditorGUILayout.IntField("Option number:", optionNumber);
+            }
+        }
+#endif
         private void instantiateMethodName(DIALOGS_OPTIONS options) {
             switch (options) {
                 case DIALOGS_OPTIONS.toggleIntercomOption:

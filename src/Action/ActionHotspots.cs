@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -85,6 +88,21 @@ namespace AC {
         public override void Skip() {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (HOTSPOTS_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action == ADD_TO_MAP || action == REMOVE_FROM_MAP) {
+                valuesSeparatedBySemicolon = EditorGUILayout.TextField("Values separated by semicolon:", valuesSeparatedBySemicolon);
+            }
+            else if (action == DISABLE_HOTSPOT_BY_NAME || action == ENABLE_HOTSPOT_BY_NAME) {
+                hotspotName = EditorGUILayout.TextField("Hotspot name:", hotspotName);
+            }
+            else if (action == LAUNCH_LINK_FROM_HOTSPOT) {
+                URLToOpen = EditorGUILayout.TextField("URL to open:", URLToOpen);
+            }
+        }
+#endif
         private void instantiateMethodName(HOTSPOTS_OPTIONS options) {
             switch (options) {
                 case HOTSPOTS_OPTIONS.addToMap:

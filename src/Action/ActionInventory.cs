@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -31,6 +34,12 @@ namespace AC {
         public override void Skip() {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (INVENTORY_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+        }
+#endif
         private void instantiateMethodName(INVENTORY_OPTIONS options) {
             switch (options) {
                 case INVENTORY_OPTIONS.clearInventory:

@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -49,6 +52,12 @@ namespace AC {
         public override void Skip () {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (MAP_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+        }
+#endif
         private void instantiateMethodName(MAP_OPTIONS options) {
             switch (options) {
                 case MAP_OPTIONS.showMapHotspots:

@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -64,6 +67,26 @@ namespace AC {
         public override void Skip() {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (MENU_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action == SWITCH_TO_WHITE || action == SWITCH_TO_DARK_RED) {
+                menu = (MenuName) EditorGUILayout.EnumPopup("Menu:", menu);
+                if (menu == MenuName.Pause) {
+                    pauseElement = (PauseElementName) EditorGUILayout.EnumPopup("Element:", pauseElement);
+                    element = pauseElement.ToString();
+                }
+                else {
+                    optionsElement = (OptionsElementName) EditorGUILayout.EnumPopup("Element:", optionsElement);
+                    element = optionsElement.ToString();
+                }
+            }
+            else if (action == ANIMATE_MENU_ICON) {
+                icon = (MenuIconName) EditorGUILayout.EnumPopup("Icon:", icon);
+            }
+        }
+#endif
         private void instantiateMethodName(MENU_OPTIONS options) {
             switch (options) {
                 case MENU_OPTIONS.colorWhite:

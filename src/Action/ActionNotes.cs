@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -90,6 +93,15 @@ namespace AC {
         public override void Skip () {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (NOTES_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+            if (action.StartsWith("add") || action.StartsWith("remove")) {
+                valuesSeparatedBySemicolon = EditorGUILayout.TextField("Values separated by semicolon:", valuesSeparatedBySemicolon);
+            }
+        }
+#endif
         private void instantiateMethodName(NOTES_OPTIONS options) {
             switch (options) {
                 case NOTES_OPTIONS.addToNotes:

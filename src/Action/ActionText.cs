@@ -1,4 +1,7 @@
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using System;
 
 namespace AC {
@@ -38,6 +41,12 @@ namespace AC {
         public override void Skip() {
             Run();
         }
+#if UNITY_EDITOR
+        override public void ShowGUI() {
+            options = (TEXT_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+            instantiateMethodName(options);
+        }
+#endif
         private void instantiateMethodName(TEXT_OPTIONS options) {
             switch (options) {
                 case TEXT_OPTIONS.switchLanguageVariable:

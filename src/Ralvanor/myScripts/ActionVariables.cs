@@ -1,5 +1,8 @@
 using System;
 using UnityEngine;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
 using AC;
 using Ralvanor;
 using static Ralvanor.Constants;
@@ -124,6 +127,39 @@ namespace AC {
 		}
 
 		
+#if UNITY_EDITOR
+		override public void ShowGUI ()
+		{
+			options = (VARIABLES_OPTIONS) EditorGUILayout.EnumPopup("Method:", options);
+			instantiateMethodName(options);
+
+			if (action == ADD_TO_GVAR || action == REMOVE_FROM_GVAR)
+			{
+				GVarName = EditorGUILayout.TextField("Global variable label:", GVarName);
+				valuesSeparatedBySemicolon = EditorGUILayout.TextField("Values separated by semicolon:", valuesSeparatedBySemicolon);
+			}
+			else if (action == ADD_TO_LVAR)
+			{
+				variableOptions = (LVAR_OPTIONS) EditorGUILayout.EnumPopup("Local variable:", variableOptions);
+				variableName = Variables.instantiateVariableName(variableOptions);
+				sceneOptions = (SCENE_NAME_OPTIONS) EditorGUILayout.EnumPopup("Scene:", sceneOptions);
+				sceneName = Variables.instantiateSceneName(sceneOptions);
+				booleanOptions = (BOOLEAN_OPTIONS) EditorGUILayout.EnumPopup("Value:", booleanOptions);
+				isSetToTrue = Variables.instantiateBooleanOptions(booleanOptions);
+			}
+			else if (action == CHANGE_SOUND_VAR)
+			{
+				soundOptions = (SOUND_OPTIONS) EditorGUILayout.EnumPopup("Walking sound:", soundOptions);
+				soundVarName = Variables.instantiateSoundVariableLabel(soundOptions);
+			}
+			else if (action == CHANGE_DRESS_VAR)
+			{
+				dressOptions = (DRESS_OPTIONS) EditorGUILayout.EnumPopup("Dress:", dressOptions);
+				dressVarName = Variables.instantiateDressVariableLabel(dressOptions);
+			}
+		}
+#endif
+
 		private void instantiateMethodName (VARIABLES_OPTIONS options) 
 		{
 			switch (options) {
