@@ -86,4 +86,34 @@ public class VariablesTests : HostSetup
         Assert.True(PlayerMenus.GetMenuWithName(Constants.MENU_NOTES_ICON).IsOn());
         Assert.False(PlayerMenus.GetMenuWithName(Constants.MENU_MAP_ICON).IsOn());
     }
+
+    [Fact]
+    public void AnEmptyValuesFieldChangesNothing()
+    {
+        AddMenu(Constants.MENU_MAP_ICON);
+        Var(4, "Clues", "knife;rope");
+        Variables.addMapHotspots(new List<string> { "police" });
+
+        Run(new ActionNotes { action = "addNotes", valuesSeparatedBySemicolon = "" }, new ActionHotspots { action = "addValuesToMap", valuesSeparatedBySemicolon = "" },
+            new ActionNotes { action = "addNotes", valuesSeparatedBySemicolon = "2" });
+        VariableManager.removeValuesFromGlobalVariable(4, "");
+
+        Assert.Equal(new List<int> { 2 }, Variables.Notes);
+        Assert.Equal(new List<string> { "police" }, Variables.getMapHotspots());
+        Assert.Equal("knife;rope", GlobalVariables.GetStringValue(4));
+    }
+
+    [Fact]
+    public void ASavedListComesBackAfterTheLastReminderOfItsKindWasRemoved()
+    {
+        AddMenu(Constants.MENU_MAP_ICON);
+        AddMenu(Constants.MENU_NOTES_ICON);
+        Notes.addReminder("2", Constants.NoteType.Todo);
+        VariableManager.saveVariables("1");
+        Notes.removeReminder("2", Constants.NoteType.Todo);
+
+        VariableManager.loadVariables("1");
+
+        Assert.Equal(new List<int> { 2 }, Variables.Todo);
+    }
 }

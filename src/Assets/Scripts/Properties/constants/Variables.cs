@@ -164,23 +164,23 @@ namespace Ralvanor{
         public static void replaceReminderList(List<int> newList, Constants.NoteType type){
             switch(type){
                 case Constants.NoteType.Note:
-                    Notes.Clear();
+                    if(Notes != null){Notes.Clear();}
                     Notes = newList;
 
                     break;
                 case Constants.NoteType.Todo: 
-                    Todo.Clear();
+                    if(Todo != null){Todo.Clear();}
                     Todo = newList;
 
                     break;
                 case Constants.NoteType.Done:
-                    Done.Clear();
+                    if(Done != null){Done.Clear();}
                     Done = newList;
 
                 break;
 
                 case Constants.NoteType.Memo:
-                    Memos.Clear();
+                    if(Memos != null){Memos.Clear();}
                     Memos = newList;
 
                 break;

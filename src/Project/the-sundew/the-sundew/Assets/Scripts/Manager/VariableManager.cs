@@ -77,6 +77,8 @@ namespace Ralvanor
                 listValuesToManage = existingList;
                 listParent = getListOfInteger(valuesToManage);
             }
+            if (listValuesToManage == null)
+            { return null; }
 
             if (listParent != null)
             {
@@ -124,6 +126,8 @@ namespace Ralvanor
                 listValuesToManage = existingList;
                 listParent = getList(valuesToManage);
             }
+            if (listValuesToManage == null)
+            { return null; }
             if (listParent != null)
             {
                 foreach (string newValue in listValuesToManage)
@@ -226,7 +230,7 @@ namespace Ralvanor
             {
                 foreach (string value in availableValuesList)
                 {
-                    if (!listOfValues.Contains(value, System.StringComparer.OrdinalIgnoreCase))
+                    if (listOfValues == null || !listOfValues.Contains(value, System.StringComparer.OrdinalIgnoreCase))
 
                     {
                         resultValue = resultValue + value + ";" ;
