@@ -95,13 +95,9 @@ public class ActionTests : HostSetup
         Run(Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.clearDisableHotspotList), Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.enableHotspots));
         Assert.True(IsOn("window"));
 
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
         ActionHotspots link = Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.launchLinkFromHotspot);
         link.URLToOpen = "https://shop.example/sundew";
-        Run(link);
-        Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
-        Assert.Contains("OpenURL: https://shop.example/sundew", log.ToString());
+        Assert.Contains("OpenURL: https://shop.example/sundew", LogOf(() => Run(link)));
     }
 
     [Fact]

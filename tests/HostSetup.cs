@@ -80,5 +80,16 @@ public abstract class HostSetup
         Obj<Hotspot>(Constants.NOTES_BACKGROUND_NAME).TurnOff();
     }
 
+    // What the run wrote to the console's log.
+    protected static string LogOf(System.Action run)
+    {
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        run();
+        Console.SetOut(console);
+        return log.ToString();
+    }
+
     protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 }

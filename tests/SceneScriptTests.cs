@@ -287,13 +287,9 @@ public class SceneScriptTests : HostSetup
         scripts.launchCustomScript(4);
         Assert.False(KickStarter.speechManager.allowSpeechSkipping);
 
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
-        scripts.launchCustomScript(1000);
-        scripts.launchCustomScript(1001);
-        Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
-        Assert.Contains("OpenURL: https://social.example/game-page", log.ToString());
-        Assert.Contains("OpenURL: https://crowdfunding.example/projects/game-campaign", log.ToString());
+        string log = LogOf(() => { scripts.launchCustomScript(1000); scripts.launchCustomScript(1001); });
+        Assert.Contains("OpenURL: https://social.example/game-page", log);
+        Assert.Contains("OpenURL: https://crowdfunding.example/projects/game-campaign", log);
     }
 
     [Fact]
