@@ -95,6 +95,12 @@ public class ActionTests : HostSetup
         Run(Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.clearDisableHotspotList), Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.enableHotspots));
         Assert.True(IsOn("window"));
 
+        GameObject help = Obj("Help");
+        help.AddComponent<SpriteRenderer>();
+        help.AddComponent<Hotspot>();
+        HotspotManager.hideHelp();
+        Assert.False(help.GetComponent<Renderer>().enabled || IsOn("Help"));
+
         ActionHotspots link = Hotspots(ActionHotspots.HOTSPOTS_OPTIONS.launchLinkFromHotspot);
         link.URLToOpen = "https://shop.example/sundew";
         Assert.Contains("OpenURL: https://shop.example/sundew", LogOf(() => Run(link)));

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading.Tasks;
 using AC;
 using Ralvanor;
 using UnityEngine;
@@ -33,6 +35,16 @@ public class NotesTests : HostSetup
         Notes.hideNotes();
         Assert.False(GameObject.Find("MemoText").GetComponent<Text>().enabled);
         Assert.False(GameObject.Find(Constants.NOTES_BACKGROUND_NAME).GetComponent<Hotspot>().IsOn());
+    }
+
+    [Fact]
+    public void NotesAddedAfterTheHundredthStillShowInTheOrderAdded()
+    {
+        Notes.addReminder(string.Join(";", Enumerable.Range(1000, 100)) + ";3;1", Constants.NoteType.Note);
+
+        Assert.True(Task.Run(Notes.showNotes).Wait(5000));
+        Assert.Equal("Karin called: meet at the restaurant.\r\nBring the photo.\r\n\r\n"
+            + "Anna woke up in her flat, the city lights blinking.\r\n\r\n", TextOf("NotesText"));
     }
 
     [Fact]

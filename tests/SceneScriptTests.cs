@@ -121,6 +121,22 @@ public class SceneScriptTests : HostSetup
     }
 
     [Fact]
+    public void AutosaveTurnedOnDuringPlayWaitsItsMinute()
+    {
+        FlatScene("s1_flat_night");
+        GlobalVariables.SetBooleanValue((int)Constants.GlobalVar.AutosaveActivated, false);
+        Obj<OnStartScene>("SceneManager");
+        Host.Frame(1f);
+        GlobalVariables.SetBooleanValue((int)Constants.GlobalVar.AutosaveActivated, true);
+
+        Host.Frame(1f);
+        Assert.False(SaveSystem.DoesSaveExist((int)Constants.Files.Autosave));
+        for (int second = 0; second < 62; second++)
+            Host.Frame(1f);
+        Assert.True(SaveSystem.DoesSaveExist((int)Constants.Files.Autosave));
+    }
+
+    [Fact]
     public void HelpKeysShowTheirSpritesWhileHeldAndReturnSkipsTheIntro()
     {
         FlatScene("demo_intro");
@@ -235,6 +251,10 @@ public class SceneScriptTests : HostSetup
         Assert.Equal(new Vector3(-1, 1, 0), background.transform.position);
         Host.Frame(1.5f);
         Assert.Equal(new Vector3(0, 1, 0), background.transform.position);
+
+        background.isEnabled = false;
+        Host.Frame(1f);
+        Assert.Equal(new Vector3(0, 1, 0), background.transform.position);
     }
 
     [Fact]
@@ -254,7 +274,7 @@ public class SceneScriptTests : HostSetup
     {
         MenuButton left = new MenuButton { title = "ShiftLeft" }, right = new MenuButton { title = "ShiftRight" };
         AddMenu("Inventaire", left, right);
-        Screen.currentResolution = new Resolution { width = 1920, height = 1080 };
+        Screen.width = 1920;
         DragDropInventoryButton button = Obj<DragDropInventoryButton>("InventoryArrow");
         typeof(DragDropInventoryButton).GetField("uiButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(button, button.gameObject.AddComponent<Button>());
 

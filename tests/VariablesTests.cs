@@ -116,4 +116,26 @@ public class VariablesTests : HostSetup
 
         Assert.Equal(new List<int> { 2 }, Variables.Todo);
     }
+
+    [Fact]
+    public void ListsEmptyInTheSaveAreEmptiedWhenItIsLoaded()
+    {
+        AddMenu(Constants.MENU_MAP_ICON);
+        AddMenu(Constants.MENU_NOTES_ICON);
+        Notes.addReminder("1", Constants.NoteType.Note);
+        VariableManager.saveVariables("1");
+        Notes.addReminder("2", Constants.NoteType.Todo);
+        Notes.addReminder("2", Constants.NoteType.Done);
+        Notes.addReminder("3", Constants.NoteType.Memo);
+        Variables.addMapHotspots(new List<string> { "police" });
+
+        VariableManager.loadVariables("1");
+
+        Assert.Equal(new List<int> { 1 }, Variables.Notes);
+        Assert.Empty(Variables.Todo);
+        Assert.Empty(Variables.Done);
+        Assert.Empty(Variables.Memos);
+        Assert.Empty(Variables.getMapHotspots());
+        Assert.False(PlayerMenus.GetMenuWithName(Constants.MENU_MAP_ICON).IsOn());
+    }
 }

@@ -33,6 +33,8 @@ namespace Ralvanor
         void Update() {
             bool autosaveEnabled = GlobalVariables.GetBooleanValue((int)Constants.GlobalVar.AutosaveActivated,true);
             bool isMenuDesktop = GlobalVariables.GetBooleanValue((int)Constants.GlobalVar.IsMenuDesktop, true);
+            if (autosaveEnabled && delayBetweenAutosaves == 0f)
+                InitAutosave();
         	if (autosaveEnabled && sceneName.Substring(0, 3) != "s0_" && !isMenuDesktop) {
                 if (!SaveSystem.DoesSaveExist((int)Constants.Files.Autosave) && hasPassedSinceLastAutosave > 60f)
             	    Save();

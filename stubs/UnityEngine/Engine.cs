@@ -74,11 +74,13 @@ namespace UnityEngine
     public static class Screen
     {
         public static Resolution currentResolution;
+        public static int width; // the window's, where currentResolution is the monitor's
         public static Resolution[] resolutions = new Resolution[0];
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
             currentResolution = new Resolution { width = width, height = height };
+            Screen.width = width;
         }
     }
 

@@ -107,7 +107,7 @@ namespace Ralvanor
 
         private static List<Hashtable> sortList(List<Hashtable> listToSort) {
             List <Hashtable> listSorted = new List<Hashtable>();
-            int order = 0, min = 100;
+            int order = 0, min = Int32.MaxValue;
             bool again = true;
             Hashtable toRemoveFromUnsortedList = new Hashtable();
             while (again) { // Did it once, do it again
@@ -137,7 +137,7 @@ namespace Ralvanor
                     listToSort.Remove(toRemoveFromUnsortedList);
                 
                 toRemoveFromUnsortedList = null;
-                min = 100;
+                min = Int32.MaxValue;
             }
             return listSorted;
         }

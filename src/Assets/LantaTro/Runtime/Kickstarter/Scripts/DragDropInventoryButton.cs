@@ -48,7 +48,7 @@ public class DragDropInventoryButton : MonoBehaviour, IPointerEnterHandler, IPoi
 					Menu inventoryMenu = PlayerMenus.GetMenuWithName ("Inventaire");
 
 					MouseState mouseState = KickStarter.playerInput.GetMouseState ();
-					if (KickStarter.playerInput.GetMousePosition ().x > Screen.currentResolution.width/ 2f)
+					if (KickStarter.playerInput.GetMousePosition ().x > Screen.width/ 2f)
 					{
 						button = (MenuButton)PlayerMenus.GetElementWithName ("Inventaire", "ShiftRight");
 					}

@@ -44,9 +44,9 @@ public class BackgroundScrolling : MonoBehaviour
             } else if (direction == scrollingType.Down) {
                 moveVector = Vector3.down;
             }
+            newPosition = Mathf.Repeat(Time.time * scrollSpeed, tileSizeAdjusted);
+            this.gameObject.transform.position = startPosition + moveVector * newPosition;
         }
-        newPosition = Mathf.Repeat(Time.time * scrollSpeed, tileSizeAdjusted);
-        this.gameObject.transform.position = startPosition + moveVector * newPosition;
 
     }
 

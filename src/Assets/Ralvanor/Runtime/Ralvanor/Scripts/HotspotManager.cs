@@ -97,11 +97,11 @@ namespace Ralvanor
             GameObject helpObject = GameObject.Find("Help");
             if (helpObject != null)
             {
-                helpObject.GetComponent<Renderer>().enabled = true;
+                helpObject.GetComponent<Renderer>().enabled = false;
                 Hotspot hotspot = helpObject.GetComponent<Hotspot>();
                 if (hotspot != null)
                 {
-                    hotspot.TurnOn();
+                    hotspot.TurnOff();
                 }
             }
         }

@@ -99,7 +99,7 @@ public class RepeatedChange : MonoBehaviour
 
     private void moveTrain()
     {
-        if ((Time.time - oldTime) >= timeLapse && (Time.time - oldTime) < timeLapse + 0.2f)
+        if ((Time.time - oldTime) >= timeLapse && ((Time.time - oldTime) < timeLapse + 0.2f || !upDone))
         {
             if (!upDone)
             {
@@ -151,7 +151,8 @@ public class RepeatedChange : MonoBehaviour
             MoveGameObject(this.gameObject, moveType.Down);
             oldTime = Time.time;
             upDone = false;
-            KickStarter.player.lockScale = false;
+            if (isMain)
+                KickStarter.player.lockScale = false;
             
         }
     }

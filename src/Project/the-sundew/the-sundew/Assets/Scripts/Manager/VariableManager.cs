@@ -432,6 +432,12 @@ namespace Ralvanor
                         entirevalue = entirevalue.Substring(0, entirevalue.Length - 1);
                     }
 
+                    // Lists left empty in the save aren't written: empty them before reading it
+                    foreach (Constants.NoteType type in System.Enum.GetValues(typeof(Constants.NoteType)))
+                        Variables.replaceReminderList(new List<int>(), type);
+                    Variables.setMapHotspots(new List<string>());
+                    Variables.LVarToActivate.Clear();
+
                     foreach (string line in entirevalue.Split('|'))
                     {
                         fline = line;
