@@ -38,7 +38,7 @@ namespace AC {
                 }
                 else if (action == AUTOSAVE) {
                     Ralvanor.VariableManager.saveVariables("0");
-                    SaveSystem.SaveGame(0, true, "AutoSave");
+                    SaveSystem.SaveGame((int)Ralvanor.Constants.Files.Autosave, true, "AutoSave");
                 }
                 else if (action == ANIMATE_MENU_ICON) {
                     string iconName = "";

@@ -36,7 +36,7 @@ namespace Ralvanor
             if (autosaveEnabled && delayBetweenAutosaves == 0f)
                 InitAutosave();
         	if (autosaveEnabled && sceneName.Substring(0, 3) != "s0_" && !isMenuDesktop) {
-                if (!SaveSystem.DoesSaveExist((int)Constants.Files.Autosave) && hasPassedSinceLastAutosave > 60f)
+                if (!SaveSystem.DoesSaveExist((int)Constants.Files.Autosave) && hasPassedSinceLastAutosave > Constants.SEC_TO_MIN)
             	    Save();
 
                 hasPassedSinceLastAutosave = Time.time - oldTimeAutosave;
@@ -96,8 +96,8 @@ namespace Ralvanor
                 actionListRunning = (ActionListAsset)Resources.Load("Autosave_Running");
                 actionListFinished = (ActionListAsset)Resources.Load("Autosave_Finished");
 
-                delayBetweenAutosaves = 300.0f; // 5mn
-                discardDelay = delayBetweenAutosaves + 6.0f;    // 6s
+                delayBetweenAutosaves = Constants.AUTOSAVE_DELAY * Constants.SEC_TO_MIN; // 5mn
+                discardDelay = delayBetweenAutosaves + Constants.DISCARD_AUTOSAVE;    // 6s
             }
         }
 

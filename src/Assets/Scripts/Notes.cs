@@ -170,7 +170,7 @@ namespace Ralvanor
         }
 
         private static String getEmptyText() {
-            return GlobalVariables.GetStringValue(25, false, Options.GetLanguage());
+            return GlobalVariables.GetStringValue(Constants.NOTES_EMPTY_TEXT, false, Options.GetLanguage());
         }
 
         private static List<Hashtable> getListOfAvailableReminders(Constants.NoteType type) {

@@ -54,13 +54,13 @@ namespace Ralvanor
             String name = GlobalVariables.GetStringValue((int)Constants.GlobalVar.Language, true, 0);
             
             if (name == "French") {
-                Options.SetLanguage(2);
+                Options.SetLanguage(Constants.FRENCH);
             } else if (name == "German") {
-                Options.SetLanguage(3);
+                Options.SetLanguage(Constants.GERMAN);
             } else if (name == "Spanish") {
-                Options.SetLanguage(4);
+                Options.SetLanguage(Constants.SPANISH);
             } else if (name == "English") {
-                Options.SetLanguage(1); // Language.English = 1  {AC_CustomisationAssets.cs}
+                Options.SetLanguage(Constants.ENGLISH); // Language.English = 1  {AC_CustomisationAssets.cs}
             } else {
                 name = Options.GetLanguageName();
             }
