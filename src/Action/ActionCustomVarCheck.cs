@@ -37,13 +37,13 @@ namespace AC {
         override public ActionEnd End(List<Action> actions) {
             bool result = false;
             if (action == CHECK_BOOLEAN_VARIABLE) {
-                result = Ralvanor.Variables.checkBoolLocalVariable(variableName.ToString(), sceneName, boolValue);
+                result = Ralvanor.Variables.checkBoolLocalVariable(variableName, sceneName, boolValue);
             }
             else if (action == CHECK_STRING_VARIABLE) {
-                result = Ralvanor.Variables.checkStringLocalVariable(variableName.ToString(), sceneName, stringValue);
+                result = Ralvanor.Variables.checkStringLocalVariable(variableName, sceneName, stringValue);
             }
             else if (action == CHECK_INTEGER_VARIABLE) {
-                result = Ralvanor.Variables.checkIntegerLocalVariable(variableName.ToString(), sceneName, integerValue);
+                result = Ralvanor.Variables.checkIntegerLocalVariable(variableName, sceneName, integerValue);
             }
             else if (action == CHECK_MAP_AVAILABLE) {
                 result = !(Ralvanor.Map.isEmpty());

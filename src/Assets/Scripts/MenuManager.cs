@@ -76,24 +76,24 @@ namespace Ralvanor
         }
 
         public static void switchColor(String menu, String element, Constants.MenuColor newColor) {
-        	var test = PlayerMenus.GetElementWithName(menu, element);
+        	var menuElement = PlayerMenus.GetElementWithName(menu, element);
             var newColorValue = Color.white;
             
             if (newColor == Constants.MenuColor.DarkRed)
                 newColorValue = new Color(0.6f, 0f, 0f); // DARKRED
             
-            test.fontHighlightColor = newColorValue;
-            test.fontColor = newColorValue;
+            menuElement.fontHighlightColor = newColorValue;
+            menuElement.fontColor = newColorValue;
         }
 
         public static void switchFont(String menu, String element, String fontName) {
-        	var currentTest = PlayerMenus.GetElementWithName(menu, element);
+        	var menuElement = PlayerMenus.GetElementWithName(menu, element);
             Font newFont = Resources.Load(fontName) as Font;
-            currentTest.font = newFont;
+            menuElement.font = newFont;
             if (fontName == "jackeyfont")
-                currentTest.fontScaleFactor = 2.4F;
+                menuElement.fontScaleFactor = 2.4F;
             else
-                currentTest.fontScaleFactor = 1.8F;
+                menuElement.fontScaleFactor = 1.8F;
         }
 
         public static void switchMenuForDemo() {

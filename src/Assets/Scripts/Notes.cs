@@ -178,12 +178,11 @@ namespace Ralvanor
             char[] splitchar = {'\r','\n'};
 
             TextAsset fileContent = getFileContent(type);
-            String w = fileContent.text;
-            if (w == "")
-                w = System.Text.Encoding.Default.GetString(fileContent.bytes);
-            int i = 0;
+            String fileText = fileContent.text;
+            if (fileText == "")
+                fileText = System.Text.Encoding.Default.GetString(fileContent.bytes);
             int orderNum = -1;
-            foreach (string li in w.Split(splitchar, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string li in fileText.Split(splitchar, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] tabEntry = li.Split(';');
                 if (li[0] == '#') // comment
@@ -192,7 +191,6 @@ namespace Ralvanor
                 orderNum = isAvailable(type, tabEntry[0]);
                 if (orderNum != -1) {
                     returnListFound.Add(buildReminderHashtable(tabEntry[0], tabEntry[1], type, orderNum));
-                    i++;
                 }
             }
 
@@ -219,31 +217,31 @@ namespace Ralvanor
         }
 
         private static TextAsset getFileContent(Constants.NoteType type) {
-        	String type_tmp = "";
+        	String fileName = "";
              
             switch (type)
             {
                 case Constants.NoteType.Note:
-                    type_tmp = "AnnaNotes";
+                    fileName = "AnnaNotes";
                     break;
                 
                 case Constants.NoteType.Todo:
-                    type_tmp = "AnnaTodo";
+                    fileName = "AnnaTodo";
                     break;
 
                 case Constants.NoteType.Memo:
-                    type_tmp = "AnnaMemo";
+                    fileName = "AnnaMemo";
                     break;
                 default:
                     Debug.LogError("Unrecognized type");
                     break;
             }
 
-            String filePath = type_tmp + TextManager.getLanguageSuffix();
+            String filePath = fileName + TextManager.getLanguageSuffix();
 
             TextAsset document = Resources.Load("Notes/" + filePath) as TextAsset;
             if (document == null){
-                filePath = type_tmp + "_EN";
+                filePath = fileName + "_EN";
                 document = Resources.Load("Notes/" + filePath) as TextAsset;
             }
                 

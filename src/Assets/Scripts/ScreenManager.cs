@@ -14,7 +14,7 @@ namespace Ralvanor
         	foreach (var resolution in Screen.resolutions) {
             	Debug.Log("checked resolution: " + resolution);
             	Debug.Log("checked resolution: " + ((float)resolution.width / resolution.height));
-            	Debug.Log("checked resolution: " + ((float)((float)16/9)));
+            	Debug.Log("checked resolution: " + ((float)16/9));
 	        	if (((float) resolution.width / resolution.height) == ((float)16/9))
 	        		wantedResolution = resolution;
 	    	}     

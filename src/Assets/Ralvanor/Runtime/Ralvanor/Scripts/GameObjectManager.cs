@@ -13,7 +13,7 @@ namespace Ralvanor
         {
             try
             {
-                GameObject test = GameObject.FindGameObjectWithTag(tag);
+                GameObject.FindGameObjectWithTag(tag);
                 return true;
             }
             catch (System.Exception e)
@@ -78,20 +78,20 @@ namespace Ralvanor
                 children = container.GetComponentsInChildren<Transform>();
                 if (children != null)
                 {
-                    SpriteRenderer sprt;
+                    SpriteRenderer spriteRenderer;
                     foreach (Transform child in children)
                     {
                         if (child.name.ToLower().Contains(name.ToLower()))
                         {
-                            sprt = child.GetComponent<SpriteRenderer>();
-                            if (sprt != null)
+                            spriteRenderer = child.GetComponent<SpriteRenderer>();
+                            if (spriteRenderer != null)
                             {
                                 if (turnOn)
                                 {
-                                    sprt.enabled = true;
+                                    spriteRenderer.enabled = true;
                                 } else
                                 {
-                                    sprt.enabled = false;
+                                    spriteRenderer.enabled = false;
                                 }
                                 
                             }

@@ -50,8 +50,7 @@ public class RepeatedChange : MonoBehaviour
 
         } else if (type == changeType.LightProblem)
         {
-            GameObject curGO = this.gameObject;
-            lightToFlash = curGO.GetComponent<SpriteRenderer>();
+            lightToFlash = this.gameObject.GetComponent<SpriteRenderer>();
         }
         oldTime = Time.time;
     }
@@ -163,7 +162,7 @@ public class RepeatedChange : MonoBehaviour
             objectToMove.transform.position = objectToMove.transform.position + Vector3.up * changeSize;
         } else if (move == moveType.Down)
         {
-            objectToMove.gameObject.transform.position = objectToMove.transform.position + Vector3.down * changeSize;
+            objectToMove.transform.position = objectToMove.transform.position + Vector3.down * changeSize;
         }   
     }
 

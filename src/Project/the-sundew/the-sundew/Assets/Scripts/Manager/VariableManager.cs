@@ -35,9 +35,9 @@ namespace Ralvanor
 
         }
 
-        public static List<int> getListAfterRemove(string valuesToAdd, List<int> existingList)
+        public static List<int> getListAfterRemove(string valuesToRemove, List<int> existingList)
         {
-            List<int> newList = manageList(valuesToAdd, existingList, false);
+            List<int> newList = manageList(valuesToRemove, existingList, false);
             if (newList != null)
             {
                 if (newList.Count > 0)
@@ -48,9 +48,9 @@ namespace Ralvanor
 
         }
 
-        public static List<string> getListAfterRemove(string valuesToAdd, List<string> existingList)
+        public static List<string> getListAfterRemove(string valuesToRemove, List<string> existingList)
         {
-            List<string> newList = manageList(valuesToAdd, existingList, false);
+            List<string> newList = manageList(valuesToRemove, existingList, false);
             if (newList != null)
             {
                 if (newList.Count > 0)
@@ -211,9 +211,9 @@ namespace Ralvanor
             return resultValue;
         }
 
-        public static void removeValuesFromGlobalVariable(int globalVariableID, string valuesToAdd)
+        public static void removeValuesFromGlobalVariable(int globalVariableID, string valuesToRemove)
         {
-            List<string> list = getList(valuesToAdd);
+            List<string> list = getList(valuesToRemove);
             List<string> currentlist = getAvailableValues(globalVariableID);
 
             string values = removeValues(currentlist, list);
@@ -382,7 +382,7 @@ namespace Ralvanor
             {
                 foreach (string value in list)
                 {
-                    values = values + value.ToString() + ";";
+                    values = values + value + ";";
                 }
 
             }
@@ -419,15 +419,14 @@ namespace Ralvanor
             {
 
                 string entirevalue = File.ReadAllText(getFilePath(runningSave));
-                string fline = "";
                 int indexE = 0;
                 int startSub = 0;
                 Constants.NoteType noteType;
-                string noteTypeString = "";
+                string key = "";
 
                 if (entirevalue != "")
                 {
-                    if (entirevalue.Substring(entirevalue.Length - 1) == '|'.ToString())
+                    if (entirevalue.Substring(entirevalue.Length - 1) == "|")
                     {
                         entirevalue = entirevalue.Substring(0, entirevalue.Length - 1);
                     }
@@ -440,56 +439,55 @@ namespace Ralvanor
 
                     foreach (string line in entirevalue.Split('|'))
                     {
-                        fline = line;
-                        indexE = fline.IndexOf('=');
+                        indexE = line.IndexOf('=');
                         startSub = indexE + 1;
-                        noteTypeString = fline.Substring(0, indexE);
+                        key = line.Substring(0, indexE);
 
-                        if (System.Enum.IsDefined(typeof(Constants.NoteType), noteTypeString))
+                        if (System.Enum.IsDefined(typeof(Constants.NoteType), key))
                         {
-                            noteType = (Constants.NoteType)System.Enum.Parse(typeof(Constants.NoteType), noteTypeString);
-                            fillReminderVariable(fline.Substring(startSub, fline.Length - startSub), noteType);
+                            noteType = (Constants.NoteType)System.Enum.Parse(typeof(Constants.NoteType), key);
+                            fillReminderVariable(line.Substring(startSub, line.Length - startSub), noteType);
                         }
-                        else if (noteTypeString == "LVars")
+                        else if (key == "LVars")
                         {
                             Variables.LVarToActivate.Clear();
-                            foreach (string singleData in fline.Substring(startSub, fline.Length - startSub).Split(';'))
+                            foreach (string singleData in line.Substring(startSub, line.Length - startSub).Split(';'))
                             {
                                 string[] arrayData = singleData.Split(':');
                                 Variables.activateLocalVariable(arrayData[0], arrayData[1], arrayData[2]);
 
                             }
                         }
-                        else if (noteTypeString == "Map")
+                        else if (key == "Map")
                         {
-                            fillMap(fline.Substring(startSub, fline.Length - startSub));
+                            fillMap(line.Substring(startSub, line.Length - startSub));
                         }
-                        else if (noteTypeString == "MapAvailable")
+                        else if (key == "MapAvailable")
                         {
                             bool mapAvailable = true;
-                            if (fline.Substring(startSub, fline.Length - startSub).ToLower() == "false")
+                            if (line.Substring(startSub, line.Length - startSub).ToLower() == "false")
                             {
                                 mapAvailable = false;
                             }
                             Variables.setMapAvailable(mapAvailable);
                         }
-                        else if (noteTypeString == "CursorEnabled")
+                        else if (key == "CursorEnabled")
                         {
-                            bool mapAvailable = true;
-                            if (fline.Substring(startSub, fline.Length - startSub).ToLower() == "false")
+                            bool cursorEnabled = true;
+                            if (line.Substring(startSub, line.Length - startSub).ToLower() == "false")
                             {
-                                mapAvailable = false;
+                                cursorEnabled = false;
                             }
-                            Variables.setCursor(mapAvailable);
+                            Variables.setCursor(cursorEnabled);
                         }
-                        else if (noteTypeString == "CursorPoint")
+                        else if (key == "CursorPoint")
                         {
-                            bool mapAvailable = false;
-                            if (fline.Substring(startSub, fline.Length - startSub).ToLower() == "true")
+                            bool cursorPoint = false;
+                            if (line.Substring(startSub, line.Length - startSub).ToLower() == "true")
                             {
-                                mapAvailable = true;
+                                cursorPoint = true;
                             }
-                            Variables.setCursorPoint(mapAvailable);
+                            Variables.setCursorPoint(cursorPoint);
                         }
                     }
 
